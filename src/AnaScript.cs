@@ -1260,7 +1260,7 @@ public class AnaScript : MonoBehaviour
         SuankiLevelT.text = PlayerPrefs.GetInt("Level").ToString();
         SonrakiLevelT.text = (PlayerPrefs.GetInt("Level") + 1).ToString();
         //Level bitiminde level bar renk deðiþtirme
-        if (LoadingBarS.fillAmount == 1)
+        if (LoadingBarS.fillAmount > 0.999f)
         {
 
             ColorUtility.TryParseHtmlString("#9A8AFF", out color);
