@@ -34,12 +34,13 @@ namespace GoogleMobileAds.Api
     {
     }
 
-    public class InterstitialAd
+    // What both ad kinds share: loading, and one showing each.
+    public class AdBase<T> where T : AdBase<T>, new()
     {
-        string birim;
-        bool gosterildi;
+        protected string birim;
+        protected bool gosterildi;
 
-        public static void Load(string adUnitId, AdRequest request, Action<InterstitialAd, LoadAdError> adLoadCallback)
+        public static void Load(string adUnitId, AdRequest request, Action<T, LoadAdError> adLoadCallback)
         {
             if (MobileAds.YuklemeHatasi)
             {
@@ -47,7 +48,7 @@ namespace GoogleMobileAds.Api
             }
             else
             {
-                adLoadCallback(new InterstitialAd { birim = adUnitId }, null);
+                adLoadCallback(new T { birim = adUnitId }, null);
             }
         }
 
@@ -55,7 +56,10 @@ namespace GoogleMobileAds.Api
         {
             return !gosterildi;
         }
+    }
 
+    public class InterstitialAd : AdBase<InterstitialAd>
+    {
         public void Show()
         {
             gosterildi = true;
@@ -63,28 +67,8 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    public class RewardedAd
+    public class RewardedAd : AdBase<RewardedAd>
     {
-        string birim;
-        bool gosterildi;
-
-        public static void Load(string adUnitId, AdRequest request, Action<RewardedAd, LoadAdError> adLoadCallback)
-        {
-            if (MobileAds.YuklemeHatasi)
-            {
-                adLoadCallback(null, new LoadAdError());
-            }
-            else
-            {
-                adLoadCallback(new RewardedAd { birim = adUnitId }, null);
-            }
-        }
-
-        public bool CanShowAd()
-        {
-            return !gosterildi;
-        }
-
         public void Show(Action<Reward> userRewardEarnedCallback)
         {
             gosterildi = true;
