@@ -153,8 +153,9 @@ namespace UnityEngine
         // calls OnCollisionEnter on both objects, nearest contact first.
         static void Fizik()
         {
-            List<Collider> carpanlar = nesneler.Where(n => n.activeInHierarchy).SelectMany(n => n.bilesenler.OfType<Collider>()).Where(c => c.enabled).ToList();
-            List<Rigidbody> govdeler = nesneler.Where(n => n.activeInHierarchy).SelectMany(n => n.bilesenler.OfType<Rigidbody>()).ToList();
+            List<Component> bilesenler = nesneler.Where(n => n.activeInHierarchy).SelectMany(n => n.bilesenler).ToList();
+            List<Collider> carpanlar = bilesenler.OfType<Collider>().Where(c => c.enabled).ToList();
+            List<Rigidbody> govdeler = bilesenler.OfType<Rigidbody>().ToList();
             HashSet<(Collider, Collider)> yeniTemaslar = new HashSet<(Collider, Collider)>();
             List<(Collider a, Collider b, float mesafe)> olaylar = new List<(Collider, Collider, float)>();
             foreach (Rigidbody govde in govdeler)
