@@ -2,7 +2,8 @@ using UnityEngine;
 
 // The start: builds the scene, runs its first frame, then takes one command a line and prints the
 // screen after each, until the input ends or the game quits.
-// An optional seed makes a run repeatable.
+// An optional seed makes a run repeatable. Progress is kept in PlayerPrefs.txt in the working folder.
+PlayerPrefs.Dosya = "PlayerPrefs.txt";
 if (args.Length > 0)
 {
     Random.InitState(int.Parse(args[0]));

@@ -1,27 +1,59 @@
 // Stand-in for Unity's services: PlayerPrefs, Random, Input, Time, WaitForSeconds, Application, Debug, SpaceAttribute.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
-    // Keeps ints by key for the run; a missing key reads 0.
+    // Keeps ints by key; a missing key reads 0. When the host names a file (Dosya), the values are
+    // read from it on first use and written back on each change, one "key=value" a line, so they
+    // last between launches as on a device; with none they last for the run.
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, int> degerler = new Dictionary<string, int>();
+        public static string Dosya;
+        static Dictionary<string, int> degerler;
+
+        static Dictionary<string, int> Degerler()
+        {
+            if (degerler == null)
+            {
+                degerler = new Dictionary<string, int>();
+                if (Dosya != null && File.Exists(Dosya))
+                {
+                    foreach (string satir in File.ReadAllLines(Dosya))
+                    {
+                        int esittir = satir.IndexOf('=');
+                        degerler[satir.Substring(0, esittir)] = int.Parse(satir.Substring(esittir + 1));
+                    }
+                }
+            }
+            return degerler;
+        }
+
+        static void Kaydet()
+        {
+            if (Dosya != null)
+            {
+                File.WriteAllLines(Dosya, degerler.Select(d => d.Key + "=" + d.Value));
+            }
+        }
 
         public static int GetInt(string key)
         {
-            return degerler.TryGetValue(key, out int deger) ? deger : 0;
+            return Degerler().TryGetValue(key, out int deger) ? deger : 0;
         }
 
         public static void SetInt(string key, int value)
         {
-            degerler[key] = value;
+            Degerler()[key] = value;
+            Kaydet();
         }
 
         public static void DeleteAll()
         {
-            degerler.Clear();
+            Degerler().Clear();
+            Kaydet();
         }
     }
 
