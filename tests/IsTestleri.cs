@@ -211,6 +211,12 @@ public class IsTestleri
             Assert.False(oyun.Ana.RateGame.activeSelf);
             Assert.Equal(dugme != "later", PlayerPrefs.GetInt("Rate") == 1);
             Assert.Equal(dugme == "rate", Yardimci.Cikti.ToString().Contains("Application.OpenURL: https://play.google.com/store/apps/details?id="));
+            // After Rate or Never the panel does not come back at the next Try Again.
+            oyun.Komut("wait 0.3");
+            oyun.Oyna();
+            oyun.Kaybet();
+            oyun.Komut("click tryagain");
+            Assert.Equal(dugme == "later", oyun.Ana.RateGame.activeSelf);
         }
     }
 

@@ -62,24 +62,6 @@ public class KuralTestleri
     }
 
     [Fact]
-    public void RateYaDaNeverdanSonraPanelGelmez()
-    {
-        foreach (string dugme in new[] { "rate", "never", "later" })
-        {
-            Oyun oyun = Yardimci.Kur(1);
-            oyun.Oyna();
-            oyun.Kaybet();
-            oyun.Komut("click tryagain");
-            oyun.Komut("click " + dugme);
-            oyun.Komut("wait 0.3");
-            oyun.Oyna();
-            oyun.Kaybet();
-            oyun.Komut("click tryagain");
-            Assert.Equal(dugme == "later", oyun.Ana.RateGame.activeSelf);
-        }
-    }
-
-    [Fact]
     public void Titresim1TitresimiKapatir()
     {
         Oyun oyun = Yardimci.Kur(8, () => PlayerPrefs.SetInt("Titresim", 1));
