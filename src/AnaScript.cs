@@ -39,6 +39,7 @@ public class AnaScript : MonoBehaviour
     public static bool reklamizlendi;
     public Button ReklamIzleBtn;
     public Button TryAgainButton;
+    private bool gameoverbekliyor;
     private Color color;
     //review
     public GameObject RateGame;
@@ -1000,6 +1001,7 @@ public class AnaScript : MonoBehaviour
             RateGame.SetActive(false);
         }
         GameOverB = false;
+        gameoverbekliyor = false;
         MenuB = true;
         puan = 0;
         //Ýnterstitial reklam gösterme ve diðerleri böyle
@@ -1072,6 +1074,7 @@ public class AnaScript : MonoBehaviour
     {
 
         GameOverB = false;
+        gameoverbekliyor = false;
         StartCoroutine(TopOlustur(3f));
         yield return new WaitForSeconds(0.01f);
 
@@ -1144,14 +1147,17 @@ public class AnaScript : MonoBehaviour
         //Kaybetme ekraný
         else if (GameOverB)
         {
-            // This runs every frame while GameOverB is set, so gameoverbekle is started again each
-            // frame. The Try Again button then stays locked until about 2 seconds after the last
-            // restart.
+            // This runs every frame while GameOverB is set, but gameoverbekle is started only once
+            // a game over, so Try Again is locked for its first 2 seconds.
             if (ReklamScript.RewardedReklamHazirMi())
             {
                 if (!reklamizlendi)
                 {
-                    StartCoroutine(gameoverbekle());
+                    if (!gameoverbekliyor)
+                    {
+                        gameoverbekliyor = true;
+                        StartCoroutine(gameoverbekle());
+                    }
                     ReklamIzleBtn.gameObject.SetActive(true);
                 }
                 else
@@ -1163,7 +1169,11 @@ public class AnaScript : MonoBehaviour
             {
                 if (!reklamizlendi)
                 {
-                    StartCoroutine(gameoverbekle());
+                    if (!gameoverbekliyor)
+                    {
+                        gameoverbekliyor = true;
+                        StartCoroutine(gameoverbekle());
+                    }
                     ReklamIzleBtn.gameObject.SetActive(true);
                 }
                 else

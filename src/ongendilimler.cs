@@ -24,12 +24,12 @@ public class ongendilimler : MonoBehaviour
     /// </summary>
     [Space]public int HangiEngel;
     /// <summary>
-    /// Last material passed to RenkYukle. This class only ever writes it.
+    /// Last material passed to RenkYukle, made for this ring alone; OnDestroy destroys it.
     /// </summary>
     public Material asilrenk;
     /// <summary>
     /// Each entry is used as a count of slices to mark, not as a slice index. The level tables read
-    /// entries 0 to 9, and from level 22 up all ten are reached. A count must stay below the
+    /// entries 0 to 9, and from level 22 up all ten are reached. A count must not exceed the
     /// exclusive upper bound of the slice numbers for the ring type (4, 6 or 5 for types 1 to 3, at
     /// most 10 for type 0), or the drawing loop cannot collect enough distinct slices.
     /// </summary>
@@ -2154,9 +2154,9 @@ public class ongendilimler : MonoBehaviour
 
 
 
-            // Rejects repeats so no slice is marked twice. Contains is the System.Linq extension
-            // over the array.
-            if (secilenDilimler.Contains(Rand)) continue;
+            // Rejects repeats so no slice is marked twice. Only the i numbers drawn so far are
+            // searched, since the slots not yet filled still hold zero.
+            if (secilenDilimler.Take(i).Contains(Rand)) continue;
 
             secilenDilimler[i] = Rand;
             i++;
@@ -2206,6 +2206,13 @@ public class ongendilimler : MonoBehaviour
 
         }
         asilrenk = mat;
+    }
+    /// <summary>
+    /// The ring's material goes with the ring, on a hit, a reset or a win.
+    /// </summary>
+    void OnDestroy()
+    {
+        Destroy(asilrenk);
     }
     /// <summary>
     /// Per frame: remove the ring on reset or win, then set the collider state from the current

@@ -79,7 +79,9 @@ public class topKodu : MonoBehaviour
                 }
                 else
                 {
-                    AnaScript.sesManagerS.PlayOneShot(AnaScript.PerfectVurusSesiS);
+                    // Perfect mode is already on for the hit that turns it on, so tekperfect, set
+                    // just above, picks the sound for entering it on that hit.
+                    AnaScript.sesManagerS.PlayOneShot(AnaScript.tekperfect ? AnaScript.PerfectOlmaSesiS : AnaScript.PerfectVurusSesiS);
                     puan.GetComponent<Text>().text = "PERFECT +" + PlayerPrefs.GetInt("Level") * 3;
                     puan.GetComponent<Text>().color = Color.red;
                     AnaScript.puan = AnaScript.puan + PlayerPrefs.GetInt("Level") * 3;

@@ -30,6 +30,8 @@ public class IsTestleri
             Assert.All(halkalar[i].Dilimler, d => Assert.Same(d.tag == "yanlisdilim" ? halkalar[i].YanlisDilim : halkalar[i].asilrenk, d.GetComponent<Renderer>().material));
             Assert.All(halkalar[i].Dilimler, d => Assert.Equal(i == 0, d.GetComponent<Collider>().enabled));
         }
+        // Any slice can be drawn as wrong, slice 0 too.
+        Assert.Contains(halkalar, h => h.Dilimler[0].tag == "yanlisdilim");
         oyun.Komut("click play");
         Assert.Equal(20, halkalar.Count(h => h.gameObject.activeSelf));
         Assert.Equal("1", a.SuankiLevelT.text);
@@ -135,6 +137,13 @@ public class IsTestleri
         Assert.Equal("1", a.goHighScoreT.text);
         Assert.Contains("Play Games: score 1 to " + GPGSIds.leaderboard_high_scores, Yardimci.Cikti.ToString());
         Assert.True(a.ReklamIzleBtn.gameObject.activeSelf);
+        // Try Again stays locked for 2 seconds through one wait, not one started each frame.
+        int korutinler = Sahne.KorutinSayisi;
+        oyun.Komut("wait 1");
+        Assert.False(a.TryAgainButton.interactable);
+        Assert.Equal(korutinler, Sahne.KorutinSayisi);
+        oyun.Komut("wait 1");
+        Assert.True(a.TryAgainButton.interactable);
     }
 
     [Fact]

@@ -17,10 +17,18 @@ namespace UnityEngine
             return Sahne.Kopyala(original, position, rotation, parent);
         }
 
-        // Takes effect at the end of the frame, or t seconds later, and takes the children.
+        // A game object goes at the end of the frame, or t seconds later, and takes the children;
+        // an asset such as a material goes at once.
         public static void Destroy(Object obj, float t = 0f)
         {
-            Sahne.YokEt((GameObject)obj, t);
+            if (obj is GameObject nesne)
+            {
+                Sahne.YokEt(nesne, t);
+            }
+            else if ((object)obj != null)
+            {
+                obj.yokEdildi = true;
+            }
         }
 
         // A destroyed object equals null, as in Unity.

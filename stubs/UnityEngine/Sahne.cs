@@ -25,6 +25,12 @@ namespace UnityEngine
             public int kare;
         }
 
+        // How many coroutines are still running, for a host that watches the scene.
+        public static int KorutinSayisi
+        {
+            get { return korutinler.Count; }
+        }
+
         // A prefab is held by the scene but does not run; its clones do.
         public static void Prefab(GameObject nesne)
         {
@@ -232,6 +238,10 @@ namespace UnityEngine
             nesneler.Remove(nesne);
             foreach (Component bilesen in nesne.bilesenler)
             {
+                if (bilesen is MonoBehaviour betik && betik.uyandi)
+                {
+                    Cagir(betik, "OnDestroy");
+                }
                 bilesen.yokEdildi = true;
             }
             foreach (Transform cocuk in nesne.transform.cocuklar)
