@@ -17,7 +17,7 @@ public class Oyun
     public Dictionary<string, Button> Dugmeler = new Dictionary<string, Button>();
 
     // Wrong slice counts per Dilimindexes entry for ring types 0 to 3 (10, 4, 6 and 5 slices).
-    // Slice 0 is never drawn, so a count stays below the slice count.
+    // Every count leaves some right slices on the ring.
     static readonly int[][] YanlisSayilari =
     {
         new[] { 1, 1, 2, 2, 3, 3, 4, 4, 5, 5 },
