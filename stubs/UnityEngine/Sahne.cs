@@ -232,8 +232,13 @@ namespace UnityEngine
             silinecekler.Add((nesne, Time.gecen + t));
         }
 
+        // An object destroyed more than once in a frame goes, and gets OnDestroy, only once.
         static void Isaretle(GameObject nesne)
         {
+            if (nesne.yokEdildi)
+            {
+                return;
+            }
             nesne.yokEdildi = true;
             nesneler.Remove(nesne);
             foreach (Component bilesen in nesne.bilesenler)
