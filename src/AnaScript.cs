@@ -1007,7 +1007,7 @@ public class AnaScript : MonoBehaviour
         //Ýnterstitial reklam gösterme ve diðerleri böyle
         if (ReklamScript.InterstitialHazirMi())
         {
-            ReklamScript.InsterstitialGoster();
+            ReklamScript.InterstitialGoster();
         }
         else
         {

@@ -53,7 +53,7 @@ public class ReklamScript : MonoBehaviour
     {
         return interstitial != null && interstitial.CanShowAd();
     }
-    public static void InsterstitialGoster()
+    public static void InterstitialGoster()
     {
         interstitial.Show();
         InterstitialYukle();
