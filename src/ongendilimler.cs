@@ -2118,14 +2118,13 @@ public class ongendilimler : MonoBehaviour
 
 
         int i = 0;
-        int adet = YanlisDilimSayisi;
         // One slot per wrong slice. A zero count skips the loop and leaves every slice unmarked. A
         // negative entry in Dilimindexes throws when this array is created.
-        int[] secilenDilimler = new int[adet]; 
+        int[] secilenDilimler = new int[YanlisDilimSayisi]; 
 
-        // Draws until adet distinct slice numbers are stored, retrying any draw already present.
-        // The loop therefore only ends if the range offers enough distinct values.
-        while (i < adet)
+        // Draws until YanlisDilimSayisi distinct slice numbers are stored, retrying any draw
+        // already present. The loop therefore only ends if the range offers enough distinct values.
+        while (i < YanlisDilimSayisi)
         {
 
             int Rand = 0;
